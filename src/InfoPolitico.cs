@@ -223,8 +223,7 @@ public class InfoPolitico : MonoBehaviour
     }
 
     /// <summary>
-    /// Same layout. The cargo is read from "CargoDireita"; the other stats come from the "Cunha"
-    /// keys.
+    /// Same layout, filled from the "Cunha" keys.
     /// </summary>
     public void InfoCunha(){
         cunha.gameObject.SetActive(true);
@@ -241,8 +240,7 @@ public class InfoPolitico : MonoBehaviour
         bio.text = "Muitos acreditam que ele seja um injustiçado. Baterista e cristão: que Deus tenha misericórdia dessa nação";
         level.text = PlayerPrefs.GetInt("LevelCunha").ToString();
         tipo.text = "Liberal de Direita";
-        // This key is also read by InfoDaci, so both cards show the same saved cargo.
-        cargo.text = PlayerPrefs.GetString("CargoDireita");
+        cargo.text = PlayerPrefs.GetString("CargoCunha");
         autoridade.text = PlayerPrefs.GetFloat("AutoridadeCunha").ToString();
         apoioMidia.text = PlayerPrefs.GetFloat("ApoioMidiaCunha").ToString();
         retorica.text = PlayerPrefs.GetFloat("RetoricaCunha").ToString();
@@ -250,8 +248,7 @@ public class InfoPolitico : MonoBehaviour
     }
 
     /// <summary>
-    /// Same layout. The cargo is read from "CargoDireita"; the other stats come from the "Daci"
-    /// keys.
+    /// Same layout, filled from the "Daci" keys.
     /// </summary>
     public void InfoDaci(){
         daci.gameObject.SetActive(true);
@@ -268,7 +265,7 @@ public class InfoPolitico : MonoBehaviour
         bio.text = "Não é preciso subir ao monte para entender, que pela Glória de Deux, Dacioloco é o guerreiro necessário para combater a URSAL";
         level.text = PlayerPrefs.GetInt("LevelDaci").ToString();
         tipo.text = "Conservador de Direita";
-        cargo.text = PlayerPrefs.GetString("CargoDireita");
+        cargo.text = PlayerPrefs.GetString("CargoDaci");
         autoridade.text = PlayerPrefs.GetFloat("AutoridadeDaci").ToString();
         apoioMidia.text = PlayerPrefs.GetFloat("ApoioMidiaDaci").ToString();
         retorica.text = PlayerPrefs.GetFloat("RetoricaDaci").ToString();

@@ -124,9 +124,9 @@ public class Partido : MonoBehaviour
 		// DentroDaScene holds the slot index (0 to 9) of the last character activated. When
 		// several flags are set, Start activates them in slot order, so the highest slot wins.
 		PlayerPrefs.SetInt("DentroDaScene", a);
-		// Copies that character's saved popularity into the shared PopularidaNaScene key.
+		// Copies that character's saved popularity into the shared PopularidadeNaScene key.
 		// PlayerPrefs.GetFloat returns 0 if the popularity key was never written.
-		PlayerPrefs.SetFloat("PopularidaNaScene", PlayerPrefs.GetFloat("PopularidadeLula"));
+		PlayerPrefs.SetFloat("PopularidadeNaScene", PlayerPrefs.GetFloat("PopularidadeLula"));
 		// Only Lula's activation runs the Cargos setup. The other Ativa methods start popularity,
 		// clean record and influence only.
 		LulaScene.GetComponent<Cargos>().CargosPersonagens();
@@ -139,7 +139,7 @@ public class Partido : MonoBehaviour
 	public void DesativaLula()
 	{
 		// This reads a slot filled by Start or by AtivaLula. It only clears the flag; the shared
-		// DentroDaScene and PopularidaNaScene keys keep their last values.
+		// DentroDaScene and PopularidadeNaScene keys keep their last values.
 		PersonagensScene[0].SetActive(false);
 		LulaDentroScene = 0;
 		PlayerPrefs.SetInt("LulaDentroScene", LulaDentroScene);
@@ -159,7 +159,7 @@ public class Partido : MonoBehaviour
 		CiroDentroScene = 1;
 		PlayerPrefs.SetInt("CiroDentroScene", CiroDentroScene);
 		PlayerPrefs.SetInt("DentroDaScene", a);
-		PlayerPrefs.SetFloat("PopularidaNaScene", PlayerPrefs.GetFloat("PopularidadeCiro"));
+		PlayerPrefs.SetFloat("PopularidadeNaScene", PlayerPrefs.GetFloat("PopularidadeCiro"));
 		CiroScene.GetComponent<Popularidade>().IniciaPopPersonagens();
 		CiroScene.GetComponent<FichaLimpa>().FichaInicial();
 		CiroScene.GetComponent<Influencia>().IniciaInflu();
@@ -184,7 +184,7 @@ public class Partido : MonoBehaviour
 		BolsoDentroScene = 1;
 		PlayerPrefs.SetInt("BolsoDentroScene", BolsoDentroScene);
 		PlayerPrefs.SetInt("DentroDaScene", a);
-		PlayerPrefs.SetFloat("PopularidaNaScene", PlayerPrefs.GetFloat("PopularidadeBolso"));
+		PlayerPrefs.SetFloat("PopularidadeNaScene", PlayerPrefs.GetFloat("PopularidadeBolso"));
 		BolsoScene.GetComponent<Popularidade>().IniciaPopPersonagens();
 		BolsoScene.GetComponent<FichaLimpa>().FichaInicial();
 		BolsoScene.GetComponent<Influencia>().IniciaInflu();
@@ -211,7 +211,7 @@ public class Partido : MonoBehaviour
 		DilmaDentroScene = 1;
 		PlayerPrefs.SetInt("DilmaDentroScene", DilmaDentroScene);
 		PlayerPrefs.SetInt("DentroDaScene", a);
-		PlayerPrefs.SetFloat("PopularidaNaScene", PlayerPrefs.GetFloat("PopularidadeDilma"));
+		PlayerPrefs.SetFloat("PopularidadeNaScene", PlayerPrefs.GetFloat("PopularidadeDilma"));
 
 		DilmaScene.GetComponent<Popularidade>().IniciaPopPersonagens();
 		DilmaScene.GetComponent<FichaLimpa>().FichaInicial();
@@ -238,7 +238,7 @@ public class Partido : MonoBehaviour
 		SuplicyDentroScene = 1;
 		PlayerPrefs.SetInt("SuplicyDentroScene", SuplicyDentroScene);
 		PlayerPrefs.SetInt("DentroDaScene", a);
-		PlayerPrefs.SetFloat("PopularidaNaScene", PlayerPrefs.GetFloat("PopularidadeSuplicy"));
+		PlayerPrefs.SetFloat("PopularidadeNaScene", PlayerPrefs.GetFloat("PopularidadeSuplicy"));
 		SuplicyScene.GetComponent<Popularidade>().IniciaPopPersonagens();
 		SuplicyScene.GetComponent<FichaLimpa>().FichaInicial();
 		SuplicyScene.GetComponent<Influencia>().IniciaInflu();
@@ -265,7 +265,7 @@ public class Partido : MonoBehaviour
 		EneasDentroScene = 1;
 		PlayerPrefs.SetInt("EneasDentroScene", EneasDentroScene);
 		PlayerPrefs.SetInt("DentroDaScene", a);
-		PlayerPrefs.SetFloat("PopularidaNaScene", PlayerPrefs.GetFloat("PopularidadeEneas"));
+		PlayerPrefs.SetFloat("PopularidadeNaScene", PlayerPrefs.GetFloat("PopularidadeEneas"));
 		EneasScene.GetComponent<Popularidade>().IniciaPopPersonagens();
 		EneasScene.GetComponent<FichaLimpa>().FichaInicial();
 		EneasScene.GetComponent<Influencia>().IniciaInflu();
@@ -290,7 +290,7 @@ public class Partido : MonoBehaviour
 		DodorioDentroScene = 1;
 		PlayerPrefs.SetInt("DodorioDentroScene", DodorioDentroScene);
 		PlayerPrefs.SetInt("DentroDaScene", a);
-		PlayerPrefs.SetFloat("PopularidaNaScene", PlayerPrefs.GetFloat("PopularidadeDodorio"));
+		PlayerPrefs.SetFloat("PopularidadeNaScene", PlayerPrefs.GetFloat("PopularidadeDodorio"));
 		DodorioScene.GetComponent<Popularidade>().IniciaPopPersonagens();
 		DodorioScene.GetComponent<FichaLimpa>().FichaInicial();
 		DodorioScene.GetComponent<Influencia>().IniciaInflu();
@@ -315,7 +315,7 @@ public class Partido : MonoBehaviour
 		HaddardDentroScene = 1;
 		PlayerPrefs.SetInt("HaddardDentroScene", HaddardDentroScene);
 		PlayerPrefs.SetInt("DentroDaScene", a);
-		PlayerPrefs.SetFloat("PopularidaNaScene", PlayerPrefs.GetFloat("PopularidadeHaddard"));
+		PlayerPrefs.SetFloat("PopularidadeNaScene", PlayerPrefs.GetFloat("PopularidadeHaddard"));
 		HaddardScene.GetComponent<Popularidade>().IniciaPopPersonagens();
 		HaddardScene.GetComponent<FichaLimpa>().FichaInicial();
 		HaddardScene.GetComponent<Influencia>().IniciaInflu();
@@ -339,7 +339,7 @@ public class Partido : MonoBehaviour
 		CunhaDentroScene = 1;
 		PlayerPrefs.SetInt("CunhaDentroScene", CunhaDentroScene);
 		PlayerPrefs.SetInt("DentroDaScene", a);
-		PlayerPrefs.SetFloat("PopularidaNaScene", PlayerPrefs.GetFloat("PopularidadeCunha"));
+		PlayerPrefs.SetFloat("PopularidadeNaScene", PlayerPrefs.GetFloat("PopularidadeCunha"));
 		CunhaScene.GetComponent<Popularidade>().IniciaPopPersonagens();
 		CunhaScene.GetComponent<FichaLimpa>().FichaInicial();
 		CunhaScene.GetComponent<Influencia>().IniciaInflu();
@@ -364,7 +364,7 @@ public class Partido : MonoBehaviour
 		DaciDentroScene = 1;
 		PlayerPrefs.SetInt("DaciDentroScene", DaciDentroScene);
 		PlayerPrefs.SetInt("DentroDaScene", a);
-		PlayerPrefs.SetFloat("PopularidaNaScene", PlayerPrefs.GetFloat("PopularidadeDaci"));
+		PlayerPrefs.SetFloat("PopularidadeNaScene", PlayerPrefs.GetFloat("PopularidadeDaci"));
 		DaciScene.GetComponent<Popularidade>().IniciaPopPersonagens();
 		DaciScene.GetComponent<FichaLimpa>().FichaInicial();
 		DaciScene.GetComponent<Influencia>().IniciaInflu();
