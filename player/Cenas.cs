@@ -117,13 +117,15 @@ public static class Cenas
         foreach (GameObject o in Host.Objects.SkipWhile(o => o != comuns["blockItens"]).Skip(1).ToList())
             foreach (Component c in o.Components) Liga(c, comuns);
 
-        // Inspector settings of the scene: the incoming canvases start hidden, the theme plays.
+        // Inspector settings of the scene: the incoming canvases start hidden, the theme song plays.
         for (int i = 0; i < fade.CanvasIn.Length; i++)
         {
             fade.CanvasIn[i].alpha = 0;
             fade.AbreCanvas[i].enabled = false;
         }
-        playPause.GetComponent<PlayPause>().musicaTema.Play();
+        AudioSource tema = playPause.GetComponent<PlayPause>().musicaTema;
+        tema.clip = new AudioClip("musicaTema", 180);
+        tema.Play();
     }
 
     static void Alimento(string nome, float energia, float fome, float vida, int preco)
