@@ -117,15 +117,13 @@ public static class Cenas
         foreach (GameObject o in Host.Objects.SkipWhile(o => o != comuns["blockItens"]).Skip(1).ToList())
             foreach (Component c in o.Components) Liga(c, comuns);
 
-        // Inspector settings of the scene: the incoming canvases start hidden, the theme song plays.
+        // Inspector settings of the scene: the incoming canvases start hidden, the theme plays.
         for (int i = 0; i < fade.CanvasIn.Length; i++)
         {
             fade.CanvasIn[i].alpha = 0;
             fade.AbreCanvas[i].enabled = false;
         }
-        AudioSource tema = playPause.GetComponent<PlayPause>().musicaTema;
-        tema.clip = new AudioClip("musicaTema", 180);
-        tema.Play();
+        playPause.GetComponent<PlayPause>().musicaTema.Play();
     }
 
     static void Alimento(string nome, float energia, float fome, float vida, int preco)
@@ -223,12 +221,15 @@ public static class Cenas
     {
         if (!Preenchivel(tipo)) return null;
         if (tipo == typeof(Sprite)) return new Sprite(nome);
-        if (tipo == typeof(AudioClip)) return new AudioClip(nome, 2);
+        if (tipo == typeof(AudioClip)) return new AudioClip(nome, Musica(campo));
         GameObject o = new GameObject(nome);
         if (Paineis.Contains(campo)) o.SetActive(false);
         if (tipo == typeof(GameObject)) return o;
         Component c = (Component)typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(tipo).Invoke(o, null);
-        if (c is AudioSource som) som.clip = new AudioClip(nome + ".clip", 2);
+        if (c is AudioSource som) som.clip = new AudioClip(nome + ".clip", Musica(campo));
         return c;
     }
+
+    /// <summary>Blank clips last 2 seconds; music lasts as long as a song.</summary>
+    static float Musica(string campo) => campo.StartsWith("musica", StringComparison.OrdinalIgnoreCase) ? 180 : 2;
 }
