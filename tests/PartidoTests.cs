@@ -50,7 +50,8 @@ public class PartidoTests : Cena
     {
         PlayerPrefs.SetFloat("PopularidadeCiro", 80);
         ComLula();
-        Faz("wait 0.1", "click PartidoManager DesativaLula", "click PartidoManager AtivaCiro");
+        Faz("wait 0.1", "click PartidoManager DesativaLula");
+        Comp<Partido>("PartidoManager").AtivaCiro();
         Assert.Equal(80, PlayerPrefs.GetFloat("PopularidadeNaScene"), 0);
     }
 
@@ -147,6 +148,18 @@ public class PartidoTests : Cena
         Faz("wait 10");
         Assert.Equal(0, PlayerPrefs.GetInt("AlmaHonesta"));
         Assert.Equal(0, PlayerPrefs.GetInt("CPI"));
+    }
+
+    [Fact]
+    public void Ficha_falling_to_20_raises_the_low_alert()
+    {
+        PlayerPrefs.SetFloat("FichaLula", 20.5f);
+        ComLula();
+        Faz("wait 0.1");
+        Assert.False(Ativo("GameManager.alertaFicha"));
+        Faz("wait 8");
+        Assert.Equal("Ficha Limpa menor que 10 causou uma CPI. Você perde Popularidade e Influência mais rápido", Texto("GameManager.alertaFichaTxt"));
+        Assert.True(Ativo("GameManager.alertaFicha"));
     }
 
     [Fact]
