@@ -17,13 +17,17 @@ public static class Program
         string arquivo = Environment.GetEnvironmentVariable("PLAYER_SAVE") ?? "save.json";
         PlayerPrefs.FilePath = Path.GetFullPath(arquivo);
         Debug.LogPath = Path.Combine(Path.GetDirectoryName(PlayerPrefs.FilePath), "Player.log");
+        File.Delete(Debug.LogPath);
         PlayerPrefs.Load();
         Cenas.Registra();
         Host.LoadScene(0);
+        Host.Step();
         Console.WriteLine("Cena Principal. Comandos: click, type, tap, touch, wait, show, scene, quit.");
         string linha;
         while (!Host.QuitRequested && (linha = Console.ReadLine()) != null && linha.Trim() != "quit")
             Console.Write(Comandos.Executa(linha));
+        foreach (GameObject o in Host.Objects.ToList())
+            foreach (Component c in o.Components) Host.Send(c, "OnApplicationQuit");
         PlayerPrefs.Save();
     }
 }
@@ -51,15 +55,16 @@ public static class Comandos
                     Host.Step();
                     return "";
                 case "touch" when p.Length == 4 && Enum.TryParse(p[3], true, out TouchPhase fase):
-                    Input.FeedTouch(new Vector2(float.Parse(p[1]), float.Parse(p[2])), fase);
+                    Input.FeedTouch(new Vector2(Numero(p[1]), Numero(p[2])), fase);
                     Host.Step();
                     return "";
                 case "wait" when p.Length == 2:
-                    Host.Run(float.Parse(p[1], System.Globalization.CultureInfo.InvariantCulture));
+                    Host.Run(Numero(p[1]));
                     return "";
                 case "show": return Show(p.Length > 1 ? p[1] : "");
                 case "scene" when p.Length == 2:
                     Host.LoadScene(Host.IndiceDe(p[1]));
+                    Host.Step();
                     return "Cena " + p[1] + "\n";
             }
         }
@@ -69,6 +74,8 @@ public static class Comandos
         }
         return "Comando desconhecido: " + linha.Trim() + "\n";
     }
+
+    static float Numero(string texto) => float.Parse(texto, System.Globalization.CultureInfo.InvariantCulture);
 
     static string Click(string objeto, string metodo)
     {
