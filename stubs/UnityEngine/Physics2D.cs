@@ -24,10 +24,10 @@ namespace UnityEngine
         public Vector2 offset;
         public Vector2 size = new Vector2(1, 1);
 
-        internal bool Contem(Vector2 p, float folga = 0)
+        internal bool Contem(Vector2 p)
         {
             Vector2 c = (Vector2)transform.position + offset;
-            return System.Math.Abs(p.x - c.x) <= size.x / 2 + folga && System.Math.Abs(p.y - c.y) <= size.y / 2 + folga;
+            return System.Math.Abs(p.x - c.x) <= size.x / 2 && System.Math.Abs(p.y - c.y) <= size.y / 2;
         }
 
         internal bool Sobrepoe(Collider2D o)
