@@ -33,8 +33,9 @@ namespace UnityEngine
     public static class Mathf
     {
         public const float Infinity = float.PositiveInfinity;
-        /// <summary>Halves go to the even neighbour, as in Unity: 90.5 gives 90.</summary>
-        public static float Round(float f) => (float)Math.Round(f);
+        /// <summary>Halves go to the even neighbour, as in Unity: 90.5 gives 90. Adding 0 turns a
+        /// negative zero into 0, so -0.2 prints "0" as it does on the engine.</summary>
+        public static float Round(float f) => (float)Math.Round(f) + 0f;
         public static int Abs(int v) => Math.Abs(v);
         public static float Abs(float v) => Math.Abs(v);
     }
