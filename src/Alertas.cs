@@ -159,10 +159,6 @@ public class Alertas : MonoBehaviour
 
     public void PassouLevel()
     {
-        if (alertaPassouLevel == 0)
-        {
-            alertaInflu.gameObject.SetActive(false);
-        }
         if(alertaPassouLevel == 1) {
             alertaInfluTxt.text = "Você passou de level e ganhou verba e Ficha Limpa!";
             alertaInflu.gameObject.SetActive(true);

@@ -47,17 +47,16 @@ public class CompraItens : MonoBehaviour
     } 
 
     /// <summary>
-    /// "GastouVerba" is written whenever the price is nonzero. This happens before the budget
-    /// check, so it is set even when the purchase is refused.
+    /// "GastouVerba" is written when a purchase with a nonzero price goes through.
     /// </summary>
     public void AtivaFuncoes(){
-        if(preco != 0 ){
-            PlayerPrefs.SetInt("GastouVerba", 1);
-        }
         verba = PlayerPrefs.GetInt("Verba");
         // Example: Verba 100 and preco 30 leaves Verba at 70. Once bought, preco is 0, so any
         // non-negative budget passes and nothing more is charged.
         if( verba >= preco){
+            if(preco != 0 ){
+                PlayerPrefs.SetInt("GastouVerba", 1);
+            }
             PlayerPrefs.SetInt("Verba", PlayerPrefs.GetInt("Verba") - preco);          
             Itensdecoracao.gameObject.SetActive(true);
             painelItem.gameObject.SetActive(true);

@@ -120,12 +120,10 @@ public class GameManager : MonoBehaviour {
 
 	public void Update()
     {
+		MeuPartido = SelecaoPersonagens.gameObject.GetComponent<SelecaoPersonagens>().MeuPartido.Count;
 		DesblockMenus();
         DesblockItens();
 		AvisaBatalha();
-		// MeuPartido is refreshed only after DesblockMenus has already run this frame, so those
-		// checks use the previous frame's count.
-		MeuPartido = SelecaoPersonagens.gameObject.GetComponent<SelecaoPersonagens>().MeuPartido.Count;
 	}
 
 	public void DesblockItens()
@@ -339,8 +337,7 @@ public void MsgInflu()
 		}
 
 
-		// Here 1 is written when a menu is unlocked, which is the reverse of BlockMenus, where 1
-		// shows the lock overlay.
+		// Here 1 is written when a menu is unlocked; BlockMenus shows the lock overlay while it is 0.
 		if(PlayerPrefs.GetInt("LevelIndice") == 2 || PlayerPrefs.GetInt("BlockVerba") == 1)
 		{
 			blockVerba.gameObject.SetActive(false);

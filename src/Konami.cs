@@ -27,14 +27,14 @@ public class Konami : MonoBehaviour{
 			if(!tocarSom){
 				Somdesbloqueou.Play();
 				tocarSom = true;
-			}
-			// This is the key DesblockDebate checks when its nome is Daci.
-			if(PlayerPrefs.GetInt("DaciDesblockDebate") == 0 ){
-				textoDesbloqueou.text = "Pela Glória de DEUX! Você desbloqueou o debate com Dacioloco";
-			PlayerPrefs.SetInt("DaciDesblockDebate",1);
-			}
-			if(PlayerPrefs.GetInt("DaciDesblockDebate") == 1 ){
-				textoDesbloqueou.text = "Você já desbloqueou esse debate. Vá até o menu de debates para desbloquear esse personagem";
+				// This is the key DesblockDebate checks when its nome is Daci.
+				if(PlayerPrefs.GetInt("DaciDesblockDebate") == 0 ){
+					textoDesbloqueou.text = "Pela Glória de DEUX! Você desbloqueou o debate com Dacioloco";
+				PlayerPrefs.SetInt("DaciDesblockDebate",1);
+				}
+				else if(PlayerPrefs.GetInt("DaciDesblockDebate") == 1 ){
+					textoDesbloqueou.text = "Você já desbloqueou esse debate. Vá até o menu de debates para desbloquear esse personagem";
+				}
 			}
 		}
 

@@ -144,7 +144,6 @@ public class QuizManager : MonoBehaviour
         // The saved fund total grows here, so the reward is kept between sessions even if the
         // round ends later.
         PlayerPrefs.SetInt("Verba",PlayerPrefs.GetInt ("Verba") + (recompensaVerba));
-        // With recompensaVerba 5, one right answer from 0 leaves acertos at 6: 5 here and 1 below.
         acertos = recompensaVerba + acertos;
         acertosTxt.text = acertos.ToString();
 
@@ -163,7 +162,6 @@ public class QuizManager : MonoBehaviour
             indiceAtual = Random.Range(0, Perg.Count);
             Timer = 30;
             verba = verba + recompensaVerba;
-            acertos ++;
 
         }
                 

@@ -88,8 +88,8 @@ public class virtualPet : MonoBehaviour
 
 
     /// <summary>
-    /// prefixo runs last, so from level 3 on its title replaces the name text written earlier in
-    /// the same frame.
+    /// From level 3 on prefixo's title replaces the name text written earlier in the same frame;
+    /// the death check runs after it, so a dead pet is shown dead at any level.
     /// </summary>
     void Update()
     {
@@ -100,13 +100,13 @@ public class virtualPet : MonoBehaviour
         sistemaVida();
         sistemaEnergia();
 
-        sistema_deMorte();
         sistema_MudaVida();
         sistemaMudaEnergia();
         sistema_MudaFome();
 
         sistema_Evolucoes();
         prefixo();
+        sistema_deMorte();
     }
 
     void conectaInformacoes()

@@ -38,6 +38,7 @@ public class MiniGameTests : Cena
         string pergunta = Texto("QuizManager.pergTxt");
         Faz("click QuizManager " + RespostaCerta(quiz));
         Assert.Equal(5, PlayerPrefs.GetInt("Verba"));
+        Assert.Equal("5", Texto("QuizManager.acertosTxt"));
         Assert.NotEqual(pergunta, Texto("QuizManager.pergTxt"));
         Assert.Equal(15, quiz.Perg.Count);
         Assert.False(Ativo("QuizManager.telaGameOver"));

@@ -25,6 +25,7 @@ public class PartidoTests : Cena
         Carrega();
         Faz("wait 0.1");
         Assert.True(Ativo("Ciro"));
+        Assert.False(Ativo("GameManager.msgColocaPartido"));
         Faz("click PartidoManager DesativaCiro");
         Assert.False(Ativo("Ciro"));
         Carrega();
@@ -210,6 +211,7 @@ public class PartidoTests : Cena
         Assert.Equal(60, PlayerPrefs.GetFloat("FichaLula"), 0);
         Assert.Equal("LVL: 1", Texto("Lula.level_txtUI"));
         Assert.Equal("Você passou de level e ganhou verba e Ficha Limpa!", Texto("GameManager.alertaInfluTxt"));
+        Assert.True(Ativo("GameManager.alertaInflu"));
         Assert.Equal("GameManager.brasilll", Comp<AudioSource>("GameManager.brasil").LastOneShot.name);
     }
 }

@@ -60,8 +60,9 @@ public class PetTests : Cena
     }
 
     [Fact]
-    public void All_three_stats_at_zero_shows_the_pet_dead()
+    public void All_three_stats_at_zero_shows_the_pet_dead_at_any_level()
     {
+        PlayerPrefs.SetInt("LevelPet", 15);
         Carrega();
         Faz("wait 0.1");
         PlayerPrefs.SetFloat("VidaPet", 0.01f);
@@ -69,6 +70,7 @@ public class PetTests : Cena
         PlayerPrefs.SetFloat("FomePet", 0.01f);
         Faz("wait 0.1");
         Assert.Equal("Zé morreu :(", Texto("pet.nomePet_txtUI"));
+        Assert.Equal("0%", Texto("pet.vidaPet_txtUI"));
     }
 
     [Fact]

@@ -105,12 +105,16 @@ public class TelaTests : Cena
     }
 
     [Fact]
-    public void Level_index_brings_the_unlock_tips_and_the_race_warnings()
+    public void Level_index_opens_the_locked_menus_and_brings_the_tips_and_the_race_warnings()
     {
-        PlayerPrefs.SetInt("LevelIndice", 2);
         Carrega();
         Faz("wait 0.1");
+        Assert.True(Ativo("blockVerba") && Ativo("blockItens") && Ativo("blockDebates"));
+        PlayerPrefs.SetInt("LevelIndice", 2);
+        Faz("wait 0.1");
         Assert.True(Ativo("GameManager.msgBlockVerba"));
+        Assert.False(Ativo("blockVerba"));
+        Assert.True(Ativo("blockItens"));
         Assert.Equal("No level 3, você pode concorrer à Vereador", Texto("GameManager.avisaBatalhaTxt"));
         PlayerPrefs.SetInt("LevelIndice", 4);
         Faz("wait 0.1");
@@ -122,7 +126,9 @@ public class TelaTests : Cena
             Faz("wait 0.1");
             Assert.Equal("No level " + level, Texto("GameManager.avisaBatalhaTxt"));
         }
-        Assert.False(Ativo("blockVerba"));
+        Carrega();
+        Faz("wait 0.1");
+        Assert.False(Ativo("blockVerba") || Ativo("blockItens") || Ativo("blockDebates"));
     }
 
     [Fact]
@@ -143,19 +149,21 @@ public class TelaTests : Cena
     }
 
     [Fact]
-    public void Konami_sequence_unlocks_Daci_debate_and_a_wrong_press_spoils_it()
+    public void Konami_sequence_unlocks_Daci_debate_and_says_when_it_already_is()
     {
+        string[] sequencia = { "Cima", "Cima", "Baixo", "Baixo", "Esquerda", "Direita", "Esquerda", "Direita", "B", "A" };
         Carrega();
         Faz("wait 0.1");
         Assert.False(Comp<Button>("DesblockDebateDaci.Politico").interactable);
-        foreach (string botao in new[] { "Cima", "Cima", "Baixo", "Baixo", "Esquerda", "Direita", "Esquerda", "Direita", "B", "A" })
-            Faz("click Konami " + botao);
+        foreach (string botao in sequencia) Faz("click Konami " + botao);
         Faz("wait 0.1");
         Assert.True(Ativo("Konami.secredoLiberado"));
         Assert.Equal(1, PlayerPrefs.GetInt("DaciDesblockDebate"));
         Assert.True(Comp<Button>("DesblockDebateDaci.Politico").interactable);
         Assert.False(Comp<Button>("DesblockDebateBolso.Politico").interactable);
-        Faz("click Konami A");
+        Assert.Equal("Pela Glória de DEUX! Você desbloqueou o debate com Dacioloco", Texto("Konami.textoDesbloqueou"));
+        Carrega();
+        foreach (string botao in sequencia) Faz("click Konami " + botao);
         Assert.Equal("Você já desbloqueou esse debate. Vá até o menu de debates para desbloquear esse personagem", Texto("Konami.textoDesbloqueou"));
     }
 
@@ -208,6 +216,7 @@ public class TelaTests : Cena
         Faz("click CompraTapete AtivaFuncoes");
         Assert.Equal("Você não tem verba o suficiente", Texto("CompraTapete.info"));
         Assert.True(Comp<AudioSource>("CompraTapete.SemVerba").isPlaying);
+        Assert.Null(Comp<AudioSource>("GameManager.GastouVerba").LastOneShot);
         Assert.False(Ativo("CompraTapete.Itensdecoracao"));
         Assert.Equal(79, PlayerPrefs.GetInt("Verba"));
     }
