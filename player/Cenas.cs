@@ -27,10 +27,13 @@ public static class Cenas
         Host.Scenes.Clear();
         Host.Scenes.Add(("Principal", Principal));
         Host.Scenes.Add(("EscolhaMiniGames", () => new GameObject("VaiPraScene").AddComponent<VaiPraScene>()));
-        Host.Scenes.Add(("VoaDaciolo", VoaDaciolo));
-        Host.Scenes.Add(("Doodle", Doodle));
-        Host.Scenes.Add(("Quiz", () => Liga(new GameObject("QuizManager").AddComponent<QuizManager>())));
+        Host.Scenes.Add(("VoaDaciolo", Voltando(VoaDaciolo)));
+        Host.Scenes.Add(("Doodle", Voltando(Doodle)));
+        Host.Scenes.Add(("Quiz", Voltando(() => Liga(new GameObject("QuizManager").AddComponent<QuizManager>()))));
     }
+
+    /// <summary>A minigame scene with its button back to the menu (VaiPraScene.SceneMiniGames).</summary>
+    static Action Voltando(Action cena) => () => { cena(); new GameObject("VaiPraScene").AddComponent<VaiPraScene>(); };
 
     static void Principal()
     {
@@ -154,7 +157,7 @@ public static class Cenas
             chao.AddComponent<BoxCollider2D>().size = new Vector2(20, 1);
             chao.AddComponent<RepeatingBackground>();
         }
-        for (int i = 0; i < 3; i++)
+        for (int i = 0; i < 20; i++)
         {
             GameObject coluna = Rolante("Column" + (i + 1), 3 + 5 * i, 0);
             foreach (float y in new[] { 4f, -4f })

@@ -86,6 +86,8 @@ public static class Comandos
             MethodInfo m = c.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.Public, Type.EmptyTypes);
             if (m == null || !(c is MonoBehaviour)) continue;
             m.Invoke(c, null);
+            // The canvas buttons' second listener in the scene.
+            if (c is FadeCanvas && metodo.StartsWith("FadeInCanvas")) Host.Find("AdManager").GetComponent<AdManager>().AdEntreCanvas();
             Host.Step();
             return "";
         }

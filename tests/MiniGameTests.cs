@@ -6,16 +6,20 @@ using Xunit;
 public class MiniGameTests : Cena
 {
     [Fact]
-    public void Minigame_menu_opens_each_game_and_shows_a_video_on_some_visits()
+    public void Minigame_menu_opens_each_game_and_the_way_back_shows_a_video_on_some_visits()
     {
         Carrega();
         Faz("click GameManager miniGames");
-        Faz("click VaiPraScene SceneDoodle");
-        Assert.Equal("Doodle", Host.ActiveSceneName);
-        Faz("scene EscolhaMiniGames", "click VaiPraScene SceneVoaDaciolo");
+        Faz("click VaiPraScene SceneVoaDaciolo");
         Assert.Equal("VoaDaciolo", Host.ActiveSceneName);
-        Faz("scene EscolhaMiniGames");
-        for (int i = 0; i < 30; i++) Faz("click VaiPraScene SceneMiniGames");
+        Faz("scene Quiz", "click VaiPraScene SceneMiniGames");
+        Assert.Equal("EscolhaMiniGames", Host.ActiveSceneName);
+        for (int i = 0; i < 30; i++)
+        {
+            Faz("click VaiPraScene SceneDoodle");
+            Assert.Equal("Doodle", Host.ActiveSceneName);
+            Faz("click VaiPraScene SceneMiniGames");
+        }
         Assert.Equal("EscolhaMiniGames", Host.ActiveSceneName);
         int videos = Regex.Matches(Tela.ToString(), @"\[anúncio\] video").Count;
         Assert.InRange(videos, 12, 28);
@@ -112,12 +116,12 @@ public class MiniGameTests : Cena
     }
 
     [Fact]
-    public void Columns_speed_the_scroll_and_ground_pieces_repeat_ahead_of_each_other()
+    public void Columns_speed_the_scroll_and_the_course_goes_on_past_15_and_ground_pieces_repeat_ahead()
     {
         Carrega("VoaDaciolo");
         VoaAte(12);
-        Assert.Equal(15, PlayerPrefs.GetInt("Verba"));
-        Assert.Equal(-2.4f, Comp<Rigidbody2D>("Ground1").velocity.x, 3);
+        Assert.Equal(25, PlayerPrefs.GetInt("Verba"));
+        Assert.Equal(-3f, Comp<Rigidbody2D>("Ground1").velocity.x, 3);
         Assert.InRange(Obj("Ground1").transform.position.x, 0, 20);
         Assert.InRange(Obj("Ground2").transform.position.x, -20, 0);
     }

@@ -279,9 +279,9 @@ public class TelaTests : Cena
         Faz("click AdManager GanhaVerbaAd", "click GameManager GanhaVerba");
         Assert.Equal(60, PlayerPrefs.GetInt("Verba"));
         Assert.Contains("[anúncio] rewardedVideo", Tela.ToString());
-        Faz("click AdManager AdEntreCanvas");
+        Faz("click FadeCanvas FadeInCanvas1");
         Assert.DoesNotContain("[anúncio] video", Tela.ToString());
-        Faz("click AdManager AdEntreCanvas", "click AdManager AdEntreCanvas");
+        Faz("click FadeCanvas FadeInCanvas2", "click FadeCanvas FadeInCanvas3");
         Assert.Single(System.Text.RegularExpressions.Regex.Matches(Tela.ToString(), @"\[anúncio\] video"));
     }
 
