@@ -55,8 +55,9 @@ public class AlimentosPocoes : MonoBehaviour
         {
             bg_msg.gameObject.SetActive(true);
             info.text = "Você não tem verba o suficiente";
-            // Each failed purchase starts its own timer, so an earlier timer can hide a later
-            // warning before two seconds have passed.
+            // Each failed purchase starts the timer again, so the warning stays two seconds after
+            // the last one.
+            StopAllCoroutines();
             StartCoroutine(tempo());
         }
     }

@@ -49,8 +49,8 @@ public class Drag : MonoBehaviour
                 if (toque.phase == TouchPhase.Stationary || toque.phase == TouchPhase.Moved)
                 {
                     // The 100-pixel upward screen offset keeps the object above the finger. The z
-                    // of 0 is passed to ScreenToWorldPoint unchanged.
-                    Vector3 newPos = Camera.main.ScreenToWorldPoint(new Vector3(toque.position.x, toque.position.y + 100, 0));
+                    // is the object's distance from the camera, so it keeps its own depth.
+                    Vector3 newPos = Camera.main.ScreenToWorldPoint(new Vector3(toque.position.x, toque.position.y + 100, transform.position.z - Camera.main.transform.position.z));
                     transform.position = newPos;
                 }
             }

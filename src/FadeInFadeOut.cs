@@ -12,7 +12,9 @@ public class FadeInFadeOut : MonoBehaviour
 
 	public void FadeIn()
 	{
-		// Playback starts at zero volume so the sound rises from silence.
+		// A fade-out still running would stop the sound at zero volume, so it ends here. Playback
+		// starts at zero volume so the sound rises from silence.
+		StopAllCoroutines();
 		som.volume = 0;
 		som.Play();
 

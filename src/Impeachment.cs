@@ -26,12 +26,12 @@ public class Impeachment : MonoBehaviour
 
     void Start()
     {
+		// Cleared before the first check, so a newspaper sound played during Start counts as the
+		// one play.
+		tocouJornal = false;
+
         ConvocaImpeachment();
         MostraFoto();
-
-		// Set after the first check, so a newspaper sound played during Start does not stop it
-		// from playing again once.
-		tocouJornal = false;
     }
 
 

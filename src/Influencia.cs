@@ -181,15 +181,15 @@ public class Influencia : MonoBehaviour
 						perdeuLevel = true;
 
 						//Pega level que perdeu
-						PlayerPrefs.SetInt("LevelPerdeuLula", Mathf.Abs(levelLula-1));
+						PlayerPrefs.SetInt("LevelPerdeuLula", Mathf.Max(levelLula-1, 0));
 						
-						// Only the saved "LevelLula" changes. The field levelLula keeps its value
-						// until IniciaInflu reads the prefs again, so the UI still shows the old
-						// level during this session.
+						// The saved "LevelLula" and the field levelLula both drop, so the next
+						// level-up counts from the lowered level.
 						if (i < 1)						
 						{
 							//Seta o level perdido
 							PlayerPrefs.SetInt("LevelLula", PlayerPrefs.GetInt("LevelPerdeuLula"));
+							levelLula = PlayerPrefs.GetInt("LevelPerdeuLula");
 							// Blocks further level losses until the next level-up resets i to 0.
 							i++;
 							//Perde o rank
@@ -197,7 +197,7 @@ public class Influencia : MonoBehaviour
 							//Aciona o alerta
 							this.GameManager.gameObject.GetComponent<Alertas>().alertaPerdeuLevel = 1;
 						}
-					} else perdeuLevel = false;
+					} else if (tempPop != 10) perdeuLevel = false;
 
 					// Cases 1 to 9 repeat this same pattern for the other candidates, each with
 					// its own popularity field and PlayerPrefs keys.
@@ -218,12 +218,12 @@ public class Influencia : MonoBehaviour
 						//Chama o method pra aparecer alerta
 						this.GameManager.GetComponent<Alertas>().alertaPopBaixo = 1;
 
-						// The Abs in the next line keeps the stored level non-negative. Level 3
-						// stores 2, and level 0 stores 1.
+						// The Max in the next line keeps the stored level non-negative. Level 3
+						// stores 2, and level 0 stores 0.
 						perdeuLevel = true;
 
 						//Pega level que perdeu
-						PlayerPrefs.SetInt("LevelPerdeuCiro", Mathf.Abs(levelCiro-1));
+						PlayerPrefs.SetInt("LevelPerdeuCiro", Mathf.Max(levelCiro-1, 0));
 
 						// Shares the single counter i with every other candidate, so a loss taken
 						// here also blocks losses for the others until any candidate levels up.
@@ -231,13 +231,14 @@ public class Influencia : MonoBehaviour
 						{
 							//Seta o level perdido
 							PlayerPrefs.SetInt("LevelCiro", PlayerPrefs.GetInt("LevelPerdeuCiro"));
+							levelCiro = PlayerPrefs.GetInt("LevelPerdeuCiro");
 							i++;
 							//Perde o rank
 							this.gameObject.GetComponent<FichaLimpa>().fichaLimpa -= 10;
 							//Aciona o alerta
 							this.GameManager.gameObject.GetComponent<Alertas>().alertaPerdeuLevel = 1;
 						}
-					} else perdeuLevel = false;
+					} else if (tempPop != 10) perdeuLevel = false;
 
 					// Ends case 1.
 					break;
@@ -261,13 +262,14 @@ public class Influencia : MonoBehaviour
 						perdeuLevel = true;
 
 						//Pega level que perdeu
-						PlayerPrefs.SetInt("LevelPerdeuBolso", Mathf.Abs(levelBolso-1));
+						PlayerPrefs.SetInt("LevelPerdeuBolso", Mathf.Max(levelBolso-1, 0));
 						
 						// Same single-loss guard, using the shared counter i.
 						if (i < 1)						
 						{
 							//Seta o level perdido
 							PlayerPrefs.SetInt("LevelBolso", PlayerPrefs.GetInt("LevelPerdeuBolso"));
+							levelBolso = PlayerPrefs.GetInt("LevelPerdeuBolso");
 							// Blocks further losses until the next level-up.
 							i++;
 							//Perde o rank
@@ -275,7 +277,7 @@ public class Influencia : MonoBehaviour
 							//Aciona o alerta
 							this.GameManager.gameObject.GetComponent<Alertas>().alertaPerdeuLevel = 1;
 						}
-					} else perdeuLevel = false;
+					} else if (tempPop != 10) perdeuLevel = false;
 
 					// Ends case 2.
 					break;
@@ -299,13 +301,14 @@ public class Influencia : MonoBehaviour
 						perdeuLevel = true;
 
 						//Pega level que perdeu
-						PlayerPrefs.SetInt("LevelPerdeuDilma", Mathf.Abs(levelDilma-1));
+						PlayerPrefs.SetInt("LevelPerdeuDilma", Mathf.Max(levelDilma-1, 0));
 						
 						// Same single-loss guard, using the shared counter i.
 						if (i < 1)						
 						{
 							//Seta o level perdido
 							PlayerPrefs.SetInt("LevelDilma", PlayerPrefs.GetInt("LevelPerdeuDilma"));
+							levelDilma = PlayerPrefs.GetInt("LevelPerdeuDilma");
 							// Blocks further losses until the next level-up.
 							i++;
 							//Perde o rank
@@ -313,7 +316,7 @@ public class Influencia : MonoBehaviour
 							//Aciona o alerta
 							this.GameManager.gameObject.GetComponent<Alertas>().alertaPerdeuLevel = 1;
 						}
-					} else perdeuLevel = false;
+					} else if (tempPop != 10) perdeuLevel = false;
 
 					// Ends case 3.
 					break;
@@ -337,13 +340,14 @@ public class Influencia : MonoBehaviour
 						perdeuLevel = true;
 
 						//Pega level que perdeu
-						PlayerPrefs.SetInt("LevelPerdeuSuplicy", Mathf.Abs(levelSuplicy-1));
+						PlayerPrefs.SetInt("LevelPerdeuSuplicy", Mathf.Max(levelSuplicy-1, 0));
 						
 						// Same single-loss guard, using the shared counter i.
 						if (i < 1)						
 						{
 							//Seta o level perdido
 							PlayerPrefs.SetInt("LevelSuplicy", PlayerPrefs.GetInt("LevelPerdeuSuplicy"));
+							levelSuplicy = PlayerPrefs.GetInt("LevelPerdeuSuplicy");
 							// Blocks further losses until the next level-up.
 							i++;
 							//Perde o rank
@@ -351,7 +355,7 @@ public class Influencia : MonoBehaviour
 							//Aciona o alerta
 							this.GameManager.gameObject.GetComponent<Alertas>().alertaPerdeuLevel = 1;
 						}
-					} else perdeuLevel = false;
+					} else if (tempPop != 10) perdeuLevel = false;
 
 					// Ends case 4.
 					break;
@@ -375,13 +379,14 @@ public class Influencia : MonoBehaviour
 						perdeuLevel = true;
 
 						//Pega level que perdeu
-						PlayerPrefs.SetInt("LevelPerdeuEneas", Mathf.Abs(levelEneas-1));
+						PlayerPrefs.SetInt("LevelPerdeuEneas", Mathf.Max(levelEneas-1, 0));
 						
 						// Same single-loss guard, using the shared counter i.
 						if (i < 1)						
 						{
 							//Seta o level perdido
 							PlayerPrefs.SetInt("LevelEneas", PlayerPrefs.GetInt("LevelPerdeuEneas"));
+							levelEneas = PlayerPrefs.GetInt("LevelPerdeuEneas");
 							// Blocks further losses until the next level-up.
 							i++;
 							//Perde o rank
@@ -389,7 +394,7 @@ public class Influencia : MonoBehaviour
 							//Aciona o alerta
 							this.GameManager.gameObject.GetComponent<Alertas>().alertaPerdeuLevel = 1;
 						}
-					} else perdeuLevel = false;
+					} else if (tempPop != 10) perdeuLevel = false;
 
 					// Ends case 5.
 					break;
@@ -413,13 +418,14 @@ public class Influencia : MonoBehaviour
 						perdeuLevel = true;
 
 						//Pega level que perdeu
-						PlayerPrefs.SetInt("LevelPerdeuDodorio", Mathf.Abs(levelDodorio-1));
+						PlayerPrefs.SetInt("LevelPerdeuDodorio", Mathf.Max(levelDodorio-1, 0));
 						
 						// Same single-loss guard, using the shared counter i.
 						if (i < 1)						
 						{
 							//Seta o level perdido
 							PlayerPrefs.SetInt("LevelDodorio", PlayerPrefs.GetInt("LevelPerdeuDodorio"));
+							levelDodorio = PlayerPrefs.GetInt("LevelPerdeuDodorio");
 							// Blocks further losses until the next level-up.
 							i++;
 							//Perde o rank
@@ -427,7 +433,7 @@ public class Influencia : MonoBehaviour
 							//Aciona o alerta
 							this.GameManager.gameObject.GetComponent<Alertas>().alertaPerdeuLevel = 1;
 						}
-					} else perdeuLevel = false;
+					} else if (tempPop != 10) perdeuLevel = false;
 
 					// Ends case 6.
 					break;
@@ -451,13 +457,14 @@ public class Influencia : MonoBehaviour
 						perdeuLevel = true;
 
 						//Pega level que perdeu
-						PlayerPrefs.SetInt("LevelPerdeuHaddard", Mathf.Abs(levelHaddard-1));
+						PlayerPrefs.SetInt("LevelPerdeuHaddard", Mathf.Max(levelHaddard-1, 0));
 						
 						// Same single-loss guard, using the shared counter i.
 						if (i < 1)						
 						{
 							//Seta o level perdido
 							PlayerPrefs.SetInt("LevelHaddard", PlayerPrefs.GetInt("LevelPerdeuHaddard"));
+							levelHaddard = PlayerPrefs.GetInt("LevelPerdeuHaddard");
 							// Blocks further losses until the next level-up.
 							i++;
 							//Perde o rank
@@ -465,7 +472,7 @@ public class Influencia : MonoBehaviour
 							//Aciona o alerta
 							this.GameManager.gameObject.GetComponent<Alertas>().alertaPerdeuLevel = 1;
 						}
-					} else perdeuLevel = false;
+					} else if (tempPop != 10) perdeuLevel = false;
 
 					// Ends case 7.
 					break;
@@ -489,13 +496,14 @@ public class Influencia : MonoBehaviour
 						perdeuLevel = true;
 
 						//Pega level que perdeu
-						PlayerPrefs.SetInt("LevelPerdeuCunha", Mathf.Abs(levelCunha-1));
+						PlayerPrefs.SetInt("LevelPerdeuCunha", Mathf.Max(levelCunha-1, 0));
 						
 						// Same single-loss guard, using the shared counter i.
 						if (i < 1)						
 						{
 							//Seta o level perdido
 							PlayerPrefs.SetInt("LevelCunha", PlayerPrefs.GetInt("LevelPerdeuCunha"));
+							levelCunha = PlayerPrefs.GetInt("LevelPerdeuCunha");
 							// Blocks further losses until the next level-up.
 							i++;
 							//Perde o rank
@@ -503,7 +511,7 @@ public class Influencia : MonoBehaviour
 							//Aciona o alerta
 							this.GameManager.gameObject.GetComponent<Alertas>().alertaPerdeuLevel = 1;
 						}
-					} else perdeuLevel = false;
+					} else if (tempPop != 10) perdeuLevel = false;
 	 
 					// Ends case 8.
 					break;
@@ -527,13 +535,14 @@ public class Influencia : MonoBehaviour
 						perdeuLevel = true;
 
 						//Pega level que perdeu
-						PlayerPrefs.SetInt("LevelPerdeuDaci", Mathf.Abs(levelDaci-1));
+						PlayerPrefs.SetInt("LevelPerdeuDaci", Mathf.Max(levelDaci-1, 0));
 						
 						// Same single-loss guard, using the shared counter i.
 						if (i < 1)						
 						{
 							//Seta o level perdido
 							PlayerPrefs.SetInt("LevelDaci", PlayerPrefs.GetInt("LevelPerdeuDaci"));
+							levelDaci = PlayerPrefs.GetInt("LevelPerdeuDaci");
 							// Blocks further losses until the next level-up.
 							i++;
 							//Perde o rank
@@ -541,7 +550,7 @@ public class Influencia : MonoBehaviour
 							//Aciona o alerta
 							this.GameManager.gameObject.GetComponent<Alertas>().alertaPerdeuLevel = 1;
 						}
-					} else perdeuLevel = false;
+					} else if (tempPop != 10) perdeuLevel = false;
 
 					// An index outside 0 to 9 matches no case, and no candidate drains.
 					break;
@@ -767,19 +776,18 @@ public class Influencia : MonoBehaviour
 
 			//Set no txt o level e a influ
 			level_txtUI.text = "LVL: " + levelBolso.ToString();
-			// From this block on, the "+" text is built from the maxInflu left by the previous
-			// block or frame, because maxInflu is refreshed after this point.
+			// Same order as the Lula block: the "+" text and the bar use the refreshed maxInflu.
 			influ_txtUI.text = Mathf.Round(influBolso).ToString();
-
-			//Mostra na ui quanto de influencia o player ta ganhando e o quanto falta pra passar de level
-			maxinflu_txtUI.text = "+ " + System.Math.Round(maxInflu - influBolso);
 
 			//Pega a max influ do this gameobj
 			maxInflu = this.gameObject.GetComponent<Cargos>().maxInflu;
 
+			//Mostra na ui quanto de influencia o player ta ganhando e o quanto falta pra passar de level
+			maxinflu_txtUI.text = "+ " + System.Math.Round(maxInflu - influBolso);
+
 			//Seta a barra de influ
 			barraInflu.maxValue = maxInflu;
-			// The bar uses the refreshed maxInflu, even though the text above did not.
+			// The bar uses the refreshed maxInflu, as the text above does.
 			barraInflu.value = influBolso;
 
 			//Se a influ ou o level der menor q 0 ela zera
@@ -864,14 +872,14 @@ public class Influencia : MonoBehaviour
 
 			//Set no txt o level e a influ
 			level_txtUI.text = "LVL: " + levelDilma.ToString();
-			// The "+" text is again built from the earlier maxInflu.
+			// The "+" text is built from the refreshed maxInflu, as in the Lula block.
 			influ_txtUI.text = Mathf.Round(influDilma).ToString();
-
-			//Mostra na ui quanto de influencia o player ta ganhando e o quanto falta pra passar de level
-			maxinflu_txtUI.text = "+ " + System.Math.Round(maxInflu - influDilma);
 
 			//Pega a max influ do this gameobj
 			maxInflu = this.gameObject.GetComponent<Cargos>().maxInflu;
+
+			//Mostra na ui quanto de influencia o player ta ganhando e o quanto falta pra passar de level
+			maxinflu_txtUI.text = "+ " + System.Math.Round(maxInflu - influDilma);
 
 			//Seta a barra de influ
 			barraInflu.maxValue = maxInflu;
@@ -960,14 +968,14 @@ public class Influencia : MonoBehaviour
 
 			//Set no txt o level e a influ
 			level_txtUI.text = "LVL: " + levelSuplicy.ToString();
-			// The "+" text is again built from the earlier maxInflu.
+			// The "+" text is built from the refreshed maxInflu, as in the Lula block.
 			influ_txtUI.text = Mathf.Round(influSuplicy).ToString();
-
-			//Mostra na ui quanto de influencia o player ta ganhando e o quanto falta pra passar de level
-			maxinflu_txtUI.text = "+ " + System.Math.Round(maxInflu - influSuplicy);
 
 			//Pega a max influ do this gameobj
 			maxInflu = this.gameObject.GetComponent<Cargos>().maxInflu;
+
+			//Mostra na ui quanto de influencia o player ta ganhando e o quanto falta pra passar de level
+			maxinflu_txtUI.text = "+ " + System.Math.Round(maxInflu - influSuplicy);
 
 			//Seta a barra de influ
 			barraInflu.maxValue = maxInflu;
@@ -1056,14 +1064,14 @@ public class Influencia : MonoBehaviour
 
 			//Set no txt o level e a influ
 			level_txtUI.text = "LVL: " + levelEneas.ToString();
-			// The "+" text is again built from the earlier maxInflu.
+			// The "+" text is built from the refreshed maxInflu, as in the Lula block.
 			influ_txtUI.text = Mathf.Round(influEneas).ToString();
-
-			//Mostra na ui quanto de influencia o player ta ganhando e o quanto falta pra passar de level
-			maxinflu_txtUI.text = "+ " + System.Math.Round(maxInflu - influEneas);
 
 			//Pega a max influ do this gameobj
 			maxInflu = this.gameObject.GetComponent<Cargos>().maxInflu; 
+
+			//Mostra na ui quanto de influencia o player ta ganhando e o quanto falta pra passar de level
+			maxinflu_txtUI.text = "+ " + System.Math.Round(maxInflu - influEneas);
 
 			//Seta a barra de influ
 			barraInflu.maxValue = maxInflu;
@@ -1152,14 +1160,14 @@ public class Influencia : MonoBehaviour
 
 			//Set no txt o level e a influ
 			level_txtUI.text = "LVL: " + levelDodorio.ToString();
-			// The "+" text is again built from the earlier maxInflu.
+			// The "+" text is built from the refreshed maxInflu, as in the Lula block.
 			influ_txtUI.text = Mathf.Round(influDodorio).ToString();
-
-			//Mostra na ui quanto de influencia o player ta ganhando e o quanto falta pra passar de level
-			maxinflu_txtUI.text = "+ " + System.Math.Round(maxInflu - influDodorio);
 
 			//Pega a max influ do this gameobj
 			maxInflu = this.gameObject.GetComponent<Cargos>().maxInflu;
+
+			//Mostra na ui quanto de influencia o player ta ganhando e o quanto falta pra passar de level
+			maxinflu_txtUI.text = "+ " + System.Math.Round(maxInflu - influDodorio);
 
 			//Seta a barra de influ
 			barraInflu.maxValue = maxInflu;
@@ -1248,14 +1256,14 @@ public class Influencia : MonoBehaviour
 
 			//Set no txt o level e a influ
 			level_txtUI.text = "LVL: " + levelHaddard.ToString();
-			// The "+" text is again built from the earlier maxInflu.
+			// The "+" text is built from the refreshed maxInflu, as in the Lula block.
 			influ_txtUI.text = Mathf.Round(influHaddard).ToString();
-
-			//Mostra na ui quanto de influencia o player ta ganhando e o quanto falta pra passar de level
-			maxinflu_txtUI.text = "+ " + System.Math.Round(maxInflu - influHaddard);
 
 			//Pega a max influ do this gameobj
 			maxInflu = this.gameObject.GetComponent<Cargos>().maxInflu;
+
+			//Mostra na ui quanto de influencia o player ta ganhando e o quanto falta pra passar de level
+			maxinflu_txtUI.text = "+ " + System.Math.Round(maxInflu - influHaddard);
 
 			//Seta a barra de influ
 			barraInflu.maxValue = maxInflu;
@@ -1344,14 +1352,14 @@ public class Influencia : MonoBehaviour
 
 			//Set no txt o level e a influ
 			level_txtUI.text = "LVL: " + levelCunha.ToString();
-			// The "+" text is again built from the earlier maxInflu.
+			// The "+" text is built from the refreshed maxInflu, as in the Lula block.
 			influ_txtUI.text = Mathf.Round(influCunha).ToString();
-
-			//Mostra na ui quanto de influencia o player ta ganhando e o quanto falta pra passar de level
-			maxinflu_txtUI.text = "+ " + System.Math.Round(maxInflu - influCunha);
 
 			//Pega a max influ do this gameobj
 			maxInflu = this.gameObject.GetComponent<Cargos>().maxInflu;
+
+			//Mostra na ui quanto de influencia o player ta ganhando e o quanto falta pra passar de level
+			maxinflu_txtUI.text = "+ " + System.Math.Round(maxInflu - influCunha);
 
 			//Seta a barra de influ
 			barraInflu.maxValue = maxInflu;
@@ -1443,14 +1451,14 @@ public class Influencia : MonoBehaviour
 
 			//Set no txt o level e a influ
 			level_txtUI.text = "LVL: " + levelDaci.ToString();
-			// The "+" text is again built from the earlier maxInflu.
+			// The "+" text is built from the refreshed maxInflu, as in the Lula block.
 			influ_txtUI.text = Mathf.Round(influDaci).ToString();
-
-			//Mostra na ui quanto de influencia o player ta ganhando e o quanto falta pra passar de level
-			maxinflu_txtUI.text = "+ " + System.Math.Round(maxInflu - influDaci);
 
 			//Pega a max influ do this gameobj
 			maxInflu = this.gameObject.GetComponent<Cargos>().maxInflu;
+
+			//Mostra na ui quanto de influencia o player ta ganhando e o quanto falta pra passar de level
+			maxinflu_txtUI.text = "+ " + System.Math.Round(maxInflu - influDaci);
 
 			//Seta a barra de influ
 			barraInflu.maxValue = maxInflu;

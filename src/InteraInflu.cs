@@ -392,12 +392,11 @@ public class InteraInflu : MonoBehaviour
     public void Propina1()
     {
 
-            // The check uses verba as copied in the last Update, not a fresh read, so it is one
-            // frame behind. The next line re-reads it only after the check has passed.
+            // The check uses a fresh read, so a second payment in the same frame sees the first.
+            verba = PlayerPrefs.GetInt("Verba");
             if (verba >= 5 && vida1 < 100)
             {
                 propina1 = 5;
-                verba = PlayerPrefs.GetInt("Verba");
                 PlayerPrefs.SetInt("Verba", PlayerPrefs.GetInt("Verba") - propina1);
                 // The step of 25 lands exactly on 100 after 4 payments, and the vida1 < 100 check
                 // stops it going past.
@@ -417,9 +416,9 @@ public class InteraInflu : MonoBehaviour
 
     public void Propina2()
     {
+            verba = PlayerPrefs.GetInt("Verba");
             if (verba >= 5 && vida2 < 100)
             {
-                verba = PlayerPrefs.GetInt("Verba");
                 propina2 = 5;
                 PlayerPrefs.SetInt("Verba", PlayerPrefs.GetInt("Verba") - propina2);
                 vida2 = vida2 + 25;
@@ -436,9 +435,9 @@ public class InteraInflu : MonoBehaviour
 
     public void Propina3()
     {
+            verba = PlayerPrefs.GetInt("Verba");
             if (verba >= 5 && vida3 < 100)
             {
-                verba = PlayerPrefs.GetInt("Verba");
                 propina3 = 5;
                 PlayerPrefs.SetInt("Verba", PlayerPrefs.GetInt("Verba") - propina3);
                 vida3 = vida3 + 25;

@@ -104,11 +104,11 @@ public class Popularidade: MonoBehaviour{
 			if(popLula > 100){
 				popLula = 100;
 			}
-			// The bonus is added after the clamp, so the saved value can reach 110 until the next
-			// frame's clamp. It adds 10 on every frame that depositou is true.
+			// The bonus is added after the clamp and stops at max_pop. It adds 10 on every frame
+			// that depositou is true.
 			if (InteraPop.GetComponent<InteraPop>().depositou == true)//ganhando pop ao jogar
 			{
-				popLula = popLula + 10;
+				popLula = Mathf.Min(popLula + 10, max_pop);
 				PlayerPrefs.SetFloat("PopularidadeLula",popLula);
 			}
 			PlayerPrefs.SetFloat("PopularidadeLula",popLula);
@@ -140,7 +140,7 @@ public class Popularidade: MonoBehaviour{
 			}
 			if (InteraPop.GetComponent<InteraPop>().depositou == true)//ganhando pop ao jogar
 			{
-				popCiro = popCiro + 10;
+				popCiro = Mathf.Min(popCiro + 10, max_pop);
 				PlayerPrefs.SetFloat("PopularidadeCiro",popCiro);
 			}
 			PlayerPrefs.SetFloat("PopularidadeCiro",popCiro);
@@ -172,7 +172,7 @@ public class Popularidade: MonoBehaviour{
 			}
 			if (InteraPop.GetComponent<InteraPop>().depositou == true)//ganhando pop ao jogar
 			{
-				popBolso = popBolso + 10;
+				popBolso = Mathf.Min(popBolso + 10, max_pop);
 				PlayerPrefs.SetFloat("PopularidadeBolso",popBolso);
 			}
 			PlayerPrefs.SetFloat("PopularidadeBolso",popBolso);
@@ -204,7 +204,7 @@ public class Popularidade: MonoBehaviour{
 			}
 			if (InteraPop.GetComponent<InteraPop>().depositou == true)//ganhando pop ao jogar
 			{
-				popDilma = popDilma + 10;
+				popDilma = Mathf.Min(popDilma + 10, max_pop);
 				PlayerPrefs.SetFloat("PopularidadeDilma",popDilma);
 			}
 			PlayerPrefs.SetFloat("PopularidadeDilma",popDilma);
@@ -236,7 +236,7 @@ public class Popularidade: MonoBehaviour{
 			}
 			if (InteraPop.GetComponent<InteraPop>().depositou == true)//ganhando pop ao jogar
 			{
-				popSuplicy = popSuplicy + 10;
+				popSuplicy = Mathf.Min(popSuplicy + 10, max_pop);
 				PlayerPrefs.SetFloat("PopularidadeSuplicy",popSuplicy);
 			}
 			PlayerPrefs.SetFloat("PopularidadeSuplicy",popSuplicy);
@@ -268,7 +268,7 @@ public class Popularidade: MonoBehaviour{
 			}
 			if (InteraPop.GetComponent<InteraPop>().depositou == true)//ganhando pop ao jogar
 			{
-				popEneas = popEneas + 10;
+				popEneas = Mathf.Min(popEneas + 10, max_pop);
 				PlayerPrefs.SetFloat("PopularidadeEneas",popEneas);
 			}
 			PlayerPrefs.SetFloat("PopularidadeEneas",popEneas);
@@ -300,7 +300,7 @@ public class Popularidade: MonoBehaviour{
 			}
 			if (InteraPop.GetComponent<InteraPop>().depositou == true)//ganhando pop ao jogar
 			{
-				popDodorio = popDodorio + 10;
+				popDodorio = Mathf.Min(popDodorio + 10, max_pop);
 				PlayerPrefs.SetFloat("PopularidadeDodorio",popDodorio);
 			}
 			PlayerPrefs.SetFloat("PopularidadeDodorio",popDodorio);
@@ -332,7 +332,7 @@ public class Popularidade: MonoBehaviour{
 			}
 			if (InteraPop.GetComponent<InteraPop>().depositou == true)//ganhando pop ao jogar
 			{
-				popHaddard = popHaddard + 10;
+				popHaddard = Mathf.Min(popHaddard + 10, max_pop);
 				PlayerPrefs.SetFloat("PopularidadeHaddard",popHaddard);
 			}
 			PlayerPrefs.SetFloat("PopularidadeHaddard",popHaddard);
@@ -364,7 +364,7 @@ public class Popularidade: MonoBehaviour{
 			}
 			if (InteraPop.GetComponent<InteraPop>().depositou == true)//ganhando pop ao jogar
 			{
-				popCunha = popCunha + 10;
+				popCunha = Mathf.Min(popCunha + 10, max_pop);
 				PlayerPrefs.SetFloat("PopularidadeCunha",popCunha);
 			}
 			PlayerPrefs.SetFloat("PopularidadeCunha",popCunha);
@@ -396,7 +396,7 @@ public class Popularidade: MonoBehaviour{
 			}
 			if (InteraPop.GetComponent<InteraPop>().depositou == true)//ganhando pop ao jogar
 			{
-				popDaci = popDaci + 10;
+				popDaci = Mathf.Min(popDaci + 10, max_pop);
 				PlayerPrefs.SetFloat("PopularidadeDaci",popDaci);
 			}
 			PlayerPrefs.SetFloat("PopularidadeDaci",popDaci);

@@ -52,11 +52,11 @@ public class QuizManager : MonoBehaviour
         // Rounded to whole seconds for display, e.g. 12.6 shows as 13.
         float vr = Mathf.Round(Timer);
         timer.text = vr.ToString();
-        Timer -= Time.deltaTime;
+        // The timer stands still while the game-over screen is up, until Restart hides it.
+        if (!telaGameOver.activeSelf) Timer -= Time.deltaTime;
         verbaTxt.text = verba.ToString();
         acertosTxt.text = acertos.ToString();
-        // Resetting to 30 makes a timeout call Errou once per 30 seconds instead of on every
-        // frame.
+        // Resetting to 30 makes a timeout call Errou once instead of on every frame.
         if (Timer <= 0)
         {
             Errou();

@@ -211,6 +211,7 @@ public class virtualPet : MonoBehaviour
         {
             // Recovery gains at the same per-second rate the drain uses.
             vidaPet += Time.deltaTime * velo_perdaVida;
+            PlayerPrefs.SetFloat("VidaPet", vidaPet);
         }
     }
     void sistema_MudaVida()
@@ -341,6 +342,7 @@ public class virtualPet : MonoBehaviour
         if (fomePet <= 100)
         {
             fomePet += Time.deltaTime * velo_perdaFome;
+            PlayerPrefs.SetFloat("FomePet", fomePet);
 
         }
 

@@ -132,6 +132,7 @@ public class MiniGameTests : Cena
         Carrega("Doodle");
         Faz("touch 240 400 Began", "touch 300 400 Moved");
         Assert.Equal(new Vector2(0.75f, 1.25f), (Vector2)Obj("Doodle").transform.position);
+        Assert.Equal(0, Obj("Doodle").transform.position.z);
         Faz("touch 300 400 Ended", "touch 100 100 Moved");
         Assert.Equal(new Vector2(0.75f, 1.25f), (Vector2)Obj("Doodle").transform.position);
     }

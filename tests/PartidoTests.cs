@@ -179,6 +179,27 @@ public class PartidoTests : Cena
     }
 
     [Fact]
+    public void A_level_lost_in_a_cpi_stops_at_0_and_a_level_up_counts_from_the_lowered_level()
+    {
+        PlayerPrefs.SetFloat("FichaLula", 5);
+        PlayerPrefs.SetFloat("PopularidadeLula", 10);
+        ComLula();
+        Faz("wait 0.2");
+        Assert.Equal(0, PlayerPrefs.GetInt("LevelLula"));
+        // The social bonus reaches the cap of level 4 in the frame that popularity falls to 10:
+        // 4 - 1 + 1.
+        PlayerPrefs.SetInt("LevelLula", 4);
+        PlayerPrefs.SetFloat("InfluLula", 95);
+        PlayerPrefs.SetFloat("PopularidadeLula", 50);
+        Carrega();
+        Faz("wait 0.1", "click GameManager GanhaInflu");
+        PlayerPrefs.SetFloat("PopularidadeLula", 10);
+        Faz("wait 0.2");
+        Assert.Equal(4, PlayerPrefs.GetInt("LevelLula"));
+        Assert.Equal("LVL: 4", Texto("Lula.level_txtUI"));
+    }
+
+    [Fact]
     public void Social_interaction_adds_10_influence()
     {
         ComLula();

@@ -30,6 +30,19 @@ public class PetTests : Cena
     }
 
     [Fact]
+    public void Life_and_hunger_recover_while_their_inspector_flags_are_on()
+    {
+        PlayerPrefs.SetFloat("VidaPet", 50);
+        PlayerPrefs.SetFloat("FomePet", 50);
+        Carrega();
+        virtualPet pet = Comp<virtualPet>("pet");
+        pet.PodeRecuperar_vida = pet.PodeRecuperar_Fome = true;
+        Faz("wait 2");
+        Assert.Equal("52%", Texto("pet.vidaPet_txtUI"));
+        Assert.Equal("52%", Texto("pet.fomePet_txtUI"));
+    }
+
+    [Fact]
     public void Level_3_promotes_the_pet_to_vereador_with_message_and_notification()
     {
         PlayerPrefs.SetInt("LevelPet", 3);

@@ -38,6 +38,8 @@ namespace UnityEngine
         public static float Round(float f) => (float)Math.Round(f) + 0f;
         public static int Abs(int v) => Math.Abs(v);
         public static float Abs(float v) => Math.Abs(v);
+        public static int Max(int a, int b) => Math.Max(a, b);
+        public static float Min(float a, float b) => Math.Min(a, b);
     }
 
     public static class Random

@@ -115,6 +115,8 @@ namespace UnityEngine
             return c;
         }
 
+        public void StopAllCoroutines() => Host.coroutines.RemoveAll(c => c.dono == this);
+
         public static void print(object message) => Debug.Log(message);
     }
 
