@@ -50,8 +50,7 @@ public class QuizManager : MonoBehaviour
 	{
         print(Perg.Count);
         // Rounded to whole seconds for display, e.g. 12.6 shows as 13.
-        float vr = Mathf.Round(Timer);
-        timer.text = vr.ToString();
+        timer.text = Mathf.Round(Timer).ToString();
         // The timer stands still while the game-over screen is up, until Restart hides it.
         if (!telaGameOver.activeSelf) Timer -= Time.deltaTime;
         verbaTxt.text = verba.ToString();

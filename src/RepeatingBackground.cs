@@ -41,7 +41,7 @@ public class RepeatingBackground : MonoBehaviour
 
         Vector2 groundOffSet = new Vector2(groundHorizontalLength * 2f, 0);
 
-        transform.position = (Vector2)transform.position + groundOffSet;;
+        transform.position = (Vector2)transform.position + groundOffSet;
 
     }
 
