@@ -13,19 +13,19 @@ public class Drag : MonoBehaviour
     [SerializeField] bool clicked;
     Touch toque;
     Vector2 prevVel, catapultToCorn;
-    Rigidbody2D cornRB;
+    Rigidbody2D rb2d;
     Ray rayToMouseTouchLeft, rayToMouseTouchRight;
 
     private void Start()
     {
         drag = GetComponent<Collider2D>();
-        cornRB = GetComponent<Rigidbody2D>();
+        rb2d = GetComponent<Rigidbody2D>();
     }
     void Update()
     {
         TouchCorn();
          
-        prevVel = cornRB.velocity;
+        prevVel = rb2d.velocity;
     }
 
     public void TouchCorn()

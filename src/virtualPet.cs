@@ -495,14 +495,14 @@ public class virtualPet : MonoBehaviour
     {
         // One call adds 75 to exp, gold and all three stats. Stats above 100 are clamped the next
         // frame; 50 exp + 75 = 125 gives one level-up.
-        int ptosBoinificacoes = 75;
+        int ptosBonificacoes = 75;
 
-        PlayerPrefs.SetFloat("ExpPet", PlayerPrefs.GetFloat("ExpPet") + ptosBoinificacoes);
-        PlayerPrefs.SetInt("Gold", PlayerPrefs.GetInt("Gold") + ptosBoinificacoes);
+        PlayerPrefs.SetFloat("ExpPet", PlayerPrefs.GetFloat("ExpPet") + ptosBonificacoes);
+        PlayerPrefs.SetInt("Gold", PlayerPrefs.GetInt("Gold") + ptosBonificacoes);
 
-        PlayerPrefs.SetFloat("VidaPet", PlayerPrefs.GetFloat("VidaPet") + ptosBoinificacoes);
-        PlayerPrefs.SetFloat("EnergiaPet", PlayerPrefs.GetFloat("EnergiaPet") + ptosBoinificacoes);
-        PlayerPrefs.SetFloat("FomePet", PlayerPrefs.GetFloat("FomePet") + ptosBoinificacoes);
+        PlayerPrefs.SetFloat("VidaPet", PlayerPrefs.GetFloat("VidaPet") + ptosBonificacoes);
+        PlayerPrefs.SetFloat("EnergiaPet", PlayerPrefs.GetFloat("EnergiaPet") + ptosBonificacoes);
+        PlayerPrefs.SetFloat("FomePet", PlayerPrefs.GetFloat("FomePet") + ptosBonificacoes);
     }
 
 }
