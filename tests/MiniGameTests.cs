@@ -2,7 +2,7 @@ using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 16 to 19: the minigame menu, the quiz, VoaDaciolo and Doodle.</summary>
+/// <summary>The minigame menu, the quiz, VoaDaciolo and Doodle.</summary>
 public class MiniGameTests : Cena
 {
     [Fact]

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 3 to 6: the party, popularity, Ficha Limpa, influence and levels.</summary>
+/// <summary>The party, popularity, Ficha Limpa, influence and levels.</summary>
 public class PartidoTests : Cena
 {
     void ComLula(int verba = 0)

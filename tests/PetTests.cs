@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 1 and 2: pet care and the pet food shop.</summary>
+/// <summary>Pet care and the pet food shop.</summary>
 public class PetTests : Cena
 {
     [Fact]

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Jobs 7 to 15: offices, newspapers, unlocks, shops, names, screens, ads and leaving.</summary>
+/// <summary>Offices, newspapers, unlocks, shops, names, screens, ads and leaving.</summary>
 public class TelaTests : Cena
 {
     [Fact]
