@@ -113,17 +113,17 @@ public class Partido : MonoBehaviour
 
 	public void AtivaLula()
 	{
-		int a = 0;
+		int indice = 0;
 
 		// The slot is filled here because Start fills the array only after the Ativa calls.
 		// Without this line the activation would index an empty slot.
-		PersonagensScene[a] = LulaScene;
-		PersonagensScene[a].SetActive(true);
+		PersonagensScene[indice] = LulaScene;
+		PersonagensScene[indice].SetActive(true);
 		LulaDentroScene = 1;
 		PlayerPrefs.SetInt("LulaDentroScene", LulaDentroScene);
 		// DentroDaScene holds the slot index (0 to 9) of the last character activated. When
 		// several flags are set, Start activates them in slot order, so the highest slot wins.
-		PlayerPrefs.SetInt("DentroDaScene", a);
+		PlayerPrefs.SetInt("DentroDaScene", indice);
 		// Copies that character's saved popularity into the shared PopularidadeNaScene key.
 		// PlayerPrefs.GetFloat returns 0 if the popularity key was never written.
 		PlayerPrefs.SetFloat("PopularidadeNaScene", PlayerPrefs.GetFloat("PopularidadeLula"));
@@ -152,13 +152,13 @@ public class Partido : MonoBehaviour
 	public void AtivaCiro()
 	{
 
-		int a = 1;
+		int indice = 1;
 
-		PersonagensScene[a] = CiroScene;
-		PersonagensScene[a].SetActive(true);
+		PersonagensScene[indice] = CiroScene;
+		PersonagensScene[indice].SetActive(true);
 		CiroDentroScene = 1;
 		PlayerPrefs.SetInt("CiroDentroScene", CiroDentroScene);
-		PlayerPrefs.SetInt("DentroDaScene", a);
+		PlayerPrefs.SetInt("DentroDaScene", indice);
 		PlayerPrefs.SetFloat("PopularidadeNaScene", PlayerPrefs.GetFloat("PopularidadeCiro"));
 		CiroScene.GetComponent<Popularidade>().IniciaPopPersonagens();
 		CiroScene.GetComponent<FichaLimpa>().FichaInicial();
@@ -177,13 +177,13 @@ public class Partido : MonoBehaviour
 	public void AtivaBolso()
 	{
 
-		int a = 2;
+		int indice = 2;
 
-		PersonagensScene[a] = BolsoScene;
-		PersonagensScene[a].SetActive(true);
+		PersonagensScene[indice] = BolsoScene;
+		PersonagensScene[indice].SetActive(true);
 		BolsoDentroScene = 1;
 		PlayerPrefs.SetInt("BolsoDentroScene", BolsoDentroScene);
-		PlayerPrefs.SetInt("DentroDaScene", a);
+		PlayerPrefs.SetInt("DentroDaScene", indice);
 		PlayerPrefs.SetFloat("PopularidadeNaScene", PlayerPrefs.GetFloat("PopularidadeBolso"));
 		BolsoScene.GetComponent<Popularidade>().IniciaPopPersonagens();
 		BolsoScene.GetComponent<FichaLimpa>().FichaInicial();
@@ -204,13 +204,13 @@ public class Partido : MonoBehaviour
 	public void AtivaDilma()
 	{
 
-		int a = 3;
+		int indice = 3;
 
-		PersonagensScene[a] = DilmaScene;
-		PersonagensScene[a].SetActive(true);
+		PersonagensScene[indice] = DilmaScene;
+		PersonagensScene[indice].SetActive(true);
 		DilmaDentroScene = 1;
 		PlayerPrefs.SetInt("DilmaDentroScene", DilmaDentroScene);
-		PlayerPrefs.SetInt("DentroDaScene", a);
+		PlayerPrefs.SetInt("DentroDaScene", indice);
 		PlayerPrefs.SetFloat("PopularidadeNaScene", PlayerPrefs.GetFloat("PopularidadeDilma"));
 
 		DilmaScene.GetComponent<Popularidade>().IniciaPopPersonagens();
@@ -231,13 +231,13 @@ public class Partido : MonoBehaviour
 	public void AtivaSuplicy()
 	{
 
-		int a = 4;
+		int indice = 4;
 
-		PersonagensScene[a] = SuplicyScene;
-		PersonagensScene[a].SetActive(true);
+		PersonagensScene[indice] = SuplicyScene;
+		PersonagensScene[indice].SetActive(true);
 		SuplicyDentroScene = 1;
 		PlayerPrefs.SetInt("SuplicyDentroScene", SuplicyDentroScene);
-		PlayerPrefs.SetInt("DentroDaScene", a);
+		PlayerPrefs.SetInt("DentroDaScene", indice);
 		PlayerPrefs.SetFloat("PopularidadeNaScene", PlayerPrefs.GetFloat("PopularidadeSuplicy"));
 		SuplicyScene.GetComponent<Popularidade>().IniciaPopPersonagens();
 		SuplicyScene.GetComponent<FichaLimpa>().FichaInicial();
@@ -258,13 +258,13 @@ public class Partido : MonoBehaviour
 	public void AtivaEneas()
 	{
 
-		int a = 5;
+		int indice = 5;
 
-		PersonagensScene[a] = EneasScene;
-		PersonagensScene[a].SetActive(true);
+		PersonagensScene[indice] = EneasScene;
+		PersonagensScene[indice].SetActive(true);
 		EneasDentroScene = 1;
 		PlayerPrefs.SetInt("EneasDentroScene", EneasDentroScene);
-		PlayerPrefs.SetInt("DentroDaScene", a);
+		PlayerPrefs.SetInt("DentroDaScene", indice);
 		PlayerPrefs.SetFloat("PopularidadeNaScene", PlayerPrefs.GetFloat("PopularidadeEneas"));
 		EneasScene.GetComponent<Popularidade>().IniciaPopPersonagens();
 		EneasScene.GetComponent<FichaLimpa>().FichaInicial();
@@ -283,13 +283,13 @@ public class Partido : MonoBehaviour
 	public void AtivaDodorio()
 	{
 
-		int a = 6;
+		int indice = 6;
 
-		PersonagensScene[a] = DodorioScene;
-		PersonagensScene[a].SetActive(true);
+		PersonagensScene[indice] = DodorioScene;
+		PersonagensScene[indice].SetActive(true);
 		DodorioDentroScene = 1;
 		PlayerPrefs.SetInt("DodorioDentroScene", DodorioDentroScene);
-		PlayerPrefs.SetInt("DentroDaScene", a);
+		PlayerPrefs.SetInt("DentroDaScene", indice);
 		PlayerPrefs.SetFloat("PopularidadeNaScene", PlayerPrefs.GetFloat("PopularidadeDodorio"));
 		DodorioScene.GetComponent<Popularidade>().IniciaPopPersonagens();
 		DodorioScene.GetComponent<FichaLimpa>().FichaInicial();
@@ -308,13 +308,13 @@ public class Partido : MonoBehaviour
 	public void AtivaHaddard()
 	{
 
-		int a = 7;
+		int indice = 7;
 
-		PersonagensScene[a] = HaddardScene;
-		PersonagensScene[a].SetActive(true);
+		PersonagensScene[indice] = HaddardScene;
+		PersonagensScene[indice].SetActive(true);
 		HaddardDentroScene = 1;
 		PlayerPrefs.SetInt("HaddardDentroScene", HaddardDentroScene);
-		PlayerPrefs.SetInt("DentroDaScene", a);
+		PlayerPrefs.SetInt("DentroDaScene", indice);
 		PlayerPrefs.SetFloat("PopularidadeNaScene", PlayerPrefs.GetFloat("PopularidadeHaddard"));
 		HaddardScene.GetComponent<Popularidade>().IniciaPopPersonagens();
 		HaddardScene.GetComponent<FichaLimpa>().FichaInicial();
@@ -332,13 +332,13 @@ public class Partido : MonoBehaviour
 
 	public void AtivaCunha()
 	{
-		int a = 8;
+		int indice = 8;
 
-		PersonagensScene[a] = CunhaScene;
-		PersonagensScene[a].SetActive(true);
+		PersonagensScene[indice] = CunhaScene;
+		PersonagensScene[indice].SetActive(true);
 		CunhaDentroScene = 1;
 		PlayerPrefs.SetInt("CunhaDentroScene", CunhaDentroScene);
-		PlayerPrefs.SetInt("DentroDaScene", a);
+		PlayerPrefs.SetInt("DentroDaScene", indice);
 		PlayerPrefs.SetFloat("PopularidadeNaScene", PlayerPrefs.GetFloat("PopularidadeCunha"));
 		CunhaScene.GetComponent<Popularidade>().IniciaPopPersonagens();
 		CunhaScene.GetComponent<FichaLimpa>().FichaInicial();
@@ -357,13 +357,13 @@ public class Partido : MonoBehaviour
 	public void AtivaDaci()
 	{
 
-		int a = 9;
+		int indice = 9;
 
-		PersonagensScene[a] = DaciScene;
-		PersonagensScene[a].SetActive(true);
+		PersonagensScene[indice] = DaciScene;
+		PersonagensScene[indice].SetActive(true);
 		DaciDentroScene = 1;
 		PlayerPrefs.SetInt("DaciDentroScene", DaciDentroScene);
-		PlayerPrefs.SetInt("DentroDaScene", a);
+		PlayerPrefs.SetInt("DentroDaScene", indice);
 		PlayerPrefs.SetFloat("PopularidadeNaScene", PlayerPrefs.GetFloat("PopularidadeDaci"));
 		DaciScene.GetComponent<Popularidade>().IniciaPopPersonagens();
 		DaciScene.GetComponent<FichaLimpa>().FichaInicial();
